@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SharerData;
+
+namespace RawData
+{
+	public class Program
+	{
+		static void Main(string[] args)
+		{
+			string url = "http://api.photozou.jp/rest/";
+			GetData getD = new GetData (url);
+			List<Photo> photList = new List<Photo>();
+			Photo hoge = new Photo ();
+
+			try {
+				hoge = getD.Get_APhotoInfo (29755566);
+			} catch (Exception e) {
+				System.Console.WriteLine (e.Message);
+			}
+			Console.ReadKey ();
+
+			try {
+				photList = getD.PhotoListPublic("108484", SharerData.Type_Get.All,4);
+			} catch (Exception e) {
+				System.Console.WriteLine (e.Message);
+			}
+			Console.ReadKey ();
+
+			try {
+				photList = getD.SearchPublic ("海", 15, Type_Content.Photo, Type_Order.UploadDate, Copyright.Copyfree);
+			} catch (Exception e) {
+				System.Console.WriteLine (e.Message);
+			}
+
+			Console.ReadKey ();
+		}
+	}
+}

@@ -28,10 +28,10 @@ namespace Toruzou
             bool isWrite = false;
             switch (IsForceWrite)
             {
-                case ComeWrite.force:
+                case ComeWrite.ForceWrite:
                     isWrite = WriteForceCome(bmp, comment);
                     break;
-                case ComeWrite.normal:
+                case ComeWrite.OverWrite:
                     for (int i = 0; i < bmp.PropertyItems.Length; i++)
                     {
                         PropertyItem pi = bmp.PropertyItems[i];
@@ -46,7 +46,7 @@ namespace Toruzou
                         }
                     }
                     break;
-                case ComeWrite.removeIfIssetCome:
+                case ComeWrite.NotWrite:
                     return true;
             }
 

@@ -118,7 +118,7 @@ namespace Toruzou {
                         photoList = gData.PhotoListPublic("",Type_Get.popular, initData.srchLimit);
                         }
                     else {
-                        photoList = gData.PhotoListPublic("",Type_Get.Public, initData.srchLimit);
+                        photoList = gData.PhotoListPublic("",Type_Get.everyone, initData.srchLimit);
                         }
                     
                 } catch (Exception ex) {
@@ -458,7 +458,7 @@ namespace Toruzou {
         }
 
         private void ユーザの公開写真ToolStripMenuItem_Click(object sender, EventArgs e) {
-            PhotoLstPubWithUser(Type_Get.user);
+            PhotoLstPubWithUser(Type_Get.paburick);
         }
 
         /// ユーザーの公開写真を取得

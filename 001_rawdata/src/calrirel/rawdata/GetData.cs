@@ -83,7 +83,7 @@ namespace RawData
 				apiCommand = apiCommand + "?type=" + getType.ToString ();
 			} else {
 				apiCommand += "photo_list_public";
-				if (getType == Type_Get.public1)
+				if (getType == Type_Get.paburick)
 					apiCommand += "?type=public";//この時typeはパブリックのみでないと取れない
 				else
 					apiCommand = apiCommand + "?type=" + getType.ToString ();
@@ -110,22 +110,22 @@ namespace RawData
 		public List<Photo> PhotoListPublic(
 			string _userID, string _albmID, int limit )
 		{	
-			Type_Get getType = Type_Get.Pictr;
+			Type_Get getType = Type_Get.everyone;
 			string userID = _userID.Trim ();
 			string albmID = _albmID.Trim ();
 			string switchIDStr = "";
 			switch (userID) {
 			case "":
-				getType = Type_Get.Pictr;
+				getType = Type_Get.everyone;
 				switchIDStr = "";
 				break;
 			default:
 				if (albmID != "") {
-					getType = Type_Get.AluserPh;
+					getType = Type_Get.album;
 					switchIDStr = "&user_id=" + userID;
 					switchIDStr = switchIDStr + "&album_id=" + albmID;
 				} else {
-					getType = Type_Get.public1;
+					getType = Type_Get.paburick;
 					switchIDStr = "&user_id=" + userID;
 				}
 				break;
@@ -136,7 +136,7 @@ namespace RawData
 
 			string apiCommand = this.apiURL;
 			apiCommand += "photo_list_public";
-			if (getType == Type_Get.public1)
+			if (getType == Type_Get.paburick)
 				apiCommand += "?type=public";
 			else
 				apiCommand = apiCommand + "?type=" + getType.ToString ();
@@ -199,7 +199,7 @@ namespace RawData
 			apiCommand = apiCommand + "?keyword=" + keyW; 
 			apiCommand = apiCommand + "&limit=" + limit.ToString ();
 			apiCommand = apiCommand + "&order_type=" + type_Order.ToString ();
-			apiCommand = apiCommand + "&type=" + Type_Content.Photo;
+			apiCommand = apiCommand + "&type=" + Type_Content.photo;
 			apiCommand = apiCommand + "&copyright=" + copyright.ToString ();
 			List<Photo> res_photDatas = new List<Photo> ();
 			try {

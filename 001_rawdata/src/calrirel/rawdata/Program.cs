@@ -22,14 +22,14 @@ namespace RawData
 			Console.ReadKey ();
 
 			try {
-				photList = getD.PhotoListPublic("108484", SharerData.Type_Get.All,4);
+				photList = getD.PhotoListPublic("108484", SharerData.Type_Get.everyone,4);
 			} catch (Exception e) {
 				System.Console.WriteLine (e.Message);
 			}
 			Console.ReadKey ();
 
 			try {
-				photList = getD.SearchPublic ("海", 15, Type_Content.Photo, Type_Order.UploadDate, Copyright.Copyfree);
+				photList = getD.SearchPublic ("海", 15, Type_Content.photo, Type_Order.date, Copyright.creativecommons);
 			} catch (Exception e) {
 				System.Console.WriteLine (e.Message);
 			}

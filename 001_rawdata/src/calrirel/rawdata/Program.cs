@@ -10,6 +10,7 @@ namespace RawData
 		static void Main(string[] args)
 		{
 			string url = "http://api.photozou.jp/rest/";
+			if (args.Length > 0) url = args[0];
 			GetData getD = new GetData (url);
 			List<Photo> photList = new List<Photo>();
 			Photo hoge = new Photo ();

@@ -113,6 +113,8 @@ namespace Toruzou
 
             if (date.Checked == true)
                 fMain.InitData.srchOrder = Type_Order.date;
+            else
+                fMain.InitData.srchOrder = Type_Order.favorite;
 
             foreach (RadioButton r in gbCopyright.Controls)
             {

@@ -81,7 +81,7 @@ namespace Toruzou
         private static string GetTmpFile(string saveFile)
         {
             string dir = Path.GetDirectoryName(saveFile);
-            string tmpFile = dir + @"\Temp.jpg";
+            string tmpFile = Path.Combine(dir, "Temp.jpg");
             return tmpFile;
         }
 

@@ -403,7 +403,7 @@ namespace Toruzou {
         private string GeUniqFileName(string fName, string ext, string dwnFoldr) {
             string outFileName;
             while (true) {
-                outFileName = @dwnFoldr + @"\" + fName + "." + ext;
+                outFileName = Path.Combine(dwnFoldr, fName + "." + ext);
                 if (!File.Exists(outFileName)) {
                     break;
                 }

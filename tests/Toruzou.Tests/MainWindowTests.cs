@@ -155,22 +155,31 @@ namespace Toruzou.Tests
             Assert.Equal(100, f.InitData.dgvRowHi);
         }
 
+        static formBrowser OpenBrowser(frmMain f)
+        {
+            Click(f, "btnOpenBrwsr");
+            return formBrowser.Instance;
+        }
+
+        static void Navigate(formBrowser b, string url)
+        {
+            b.txtURL.Text = url;
+            Click(b, "btnURL");
+        }
+
         [Fact]
         public void BrowserWindowAddsTheShownPhotoAndKeepsItsSize()
         {
             frmMain f = Main();
-            Click(f, "btnOpenBrwsr");
-            formBrowser b = formBrowser.Instance;
+            formBrowser b = OpenBrowser(f);
             Assert.True(b.Visible);
             Assert.Equal(new[] { "フォト蔵", "Goole画像検索" }, F<ComboBox>(b, "cmbURL").Items.Cast<string>());
             Assert.Equal("http://photozou.jp/photo/top", b.txtURL.Text);
             Assert.False(F<Button>(b, "btnAddDGV").Enabled);
 
-            b.txtURL.Text = "http://photozou.jp/photo/show/108484/29755566";
-            Click(b, "btnURL");
+            Navigate(b, "http://photozou.jp/photo/show/108484/29755566");
             Click(b, "btnAddDGV");
-            b.txtURL.Text = Api.Image("mountain.jpg");
-            Click(b, "btnURL");
+            Navigate(b, Api.Image("mountain.jpg"));
             Click(b, "btnAddDGV");
             Assert.Equal(new[] { "海の夕焼け", "mountain" }, Titles(f));
 
@@ -183,13 +192,10 @@ namespace Toruzou.Tests
         [Fact]
         public void BrowserBackAndForwardStopAtTheEnds()
         {
-            frmMain f = Main();
-            Click(f, "btnOpenBrwsr");
-            formBrowser b = formBrowser.Instance;
+            formBrowser b = OpenBrowser(Main());
             Assert.Equal("これ以上は戻れません", MessageOf(() => Click(b, "btnBack")));
             Click(b, "btnURL");
-            b.txtURL.Text = "http://photozou.jp/photo/show/200001/30100001";
-            Click(b, "btnURL");
+            Navigate(b, "http://photozou.jp/photo/show/200001/30100001");
             Click(b, "btnBack");
             Assert.Equal("http://photozou.jp/photo/top", b.txtURL.Text);
             Assert.Equal("これ以上は戻れません", MessageOf(() => Click(b, "btnBack")));

@@ -94,7 +94,7 @@ namespace PhotozouApi
                 case "/rest/photo_info":
                     return new XElement("info", PhotoXml(Find("photo", "photo_id", Required(q, "photo_id"))));
                 case "/rest/user_info":
-                    XElement user = Find("user", "user_id", Required(q, "user_id"));
+                    XElement user = FindUser(q);
                     return new XElement("info", new XElement("user",
                         new XElement("user_id", (string)user.Attribute("user_id")),
                         new XElement("nick_name", (string)user.Attribute("nick_name"))));
@@ -112,12 +112,12 @@ namespace PhotozouApi
             switch (q["type"])
             {
                 case "public":
-                    string user = (string)Find("user", "user_id", Required(q, "user_id")).Attribute("user_id");
+                    string user = (string)FindUser(q).Attribute("user_id");
                     return Newest(photos.Where(p => (string)p.Attribute("user_id") == user));
                 case "everyone":
                     return Newest(photos);
                 case "album":
-                    string owner = (string)Find("user", "user_id", Required(q, "user_id")).Attribute("user_id");
+                    string owner = (string)FindUser(q).Attribute("user_id");
                     string album = Required(q, "album_id");
                     return Newest(photos.Where(p => (string)p.Attribute("user_id") == owner && (string)p.Attribute("album_id") == album));
                 case "popular":
@@ -177,6 +177,12 @@ namespace PhotozouApi
             if (found == null)
                 throw new ApiError(kind + " not found: " + id);
             return found;
+        }
+
+        // user_id で指定されたユーザ (いなければ fail)
+        static XElement FindUser(NameValueCollection q)
+        {
+            return Find("user", "user_id", Required(q, "user_id"));
         }
 
         static string Required(NameValueCollection q, string name)

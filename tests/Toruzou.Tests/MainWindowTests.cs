@@ -79,7 +79,7 @@ namespace Toruzou.Tests
             Assert.Equal(Api.Image("harbor.jpg"), Grid(f).Rows[0].Cells["OrgURL"].Value);
             Assert.Equal("写真のIDがありません", MessageOf(() => AddPhoto(f, " ")));
             Assert.Equal("数字のみはフォト蔵専用写真IDです", MessageOf(() => AddPhoto(f, "photo")));
-            Assert.NotNull(MessageOf(() => AddPhoto(f, "12345")));
+            Assert.Equal("サーバがエラーを返しました。\n\rデータは取得できませんでした。", MessageOf(() => AddPhoto(f, "12345")));
             Assert.Single(Titles(f));
         }
 

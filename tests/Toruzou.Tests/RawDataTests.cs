@@ -90,7 +90,7 @@ namespace Toruzou.Tests
         {
             GetData g = new GetData(Api.Url);
             Assert.Empty(g.PhotoListPublic("", Type_Get.friend, 5));
-            Assert.ThrowsAny<Exception>(() => g.Get_APhotoInfo(1));
+            Assert.Null(g.Get_APhotoInfo(1).original_image_url);
         }
     }
 }

@@ -61,7 +61,9 @@ namespace RawData
 			}
 			tempPhoto.dateStr = null;
 
-			tempPhoto.copyright = (Copyright)Enum.Parse(typeof(Copyright),tempPhoto.CpRit);
+			//情報が取れなかったら、copyrightは既定値のまま
+			if (tempPhoto.CpRit != null)
+				tempPhoto.copyright = (Copyright)Enum.Parse(typeof(Copyright),tempPhoto.CpRit);
 			tempPhoto.CpRit = null;
 
 			return tempPhoto;
@@ -196,10 +198,10 @@ namespace RawData
 			//Api 呼び出しを文字列に
 				string apiCommand = this.apiURL;
 			apiCommand += "search_public";
-			apiCommand = apiCommand + "?keyword=" + keyW; 
+			apiCommand = apiCommand + "?keyword=" + Uri.EscapeDataString (keyW); 
 			apiCommand = apiCommand + "&limit=" + limit.ToString ();
 			apiCommand = apiCommand + "&order_type=" + type_Order.ToString ();
-			apiCommand = apiCommand + "&type=" + Type_Content.photo;
+			apiCommand = apiCommand + "&type=" + type_Content.ToString ();
 			apiCommand = apiCommand + "&copyright=" + copyright.ToString ();
 			List<Photo> res_photDatas = new List<Photo> ();
 			try {
@@ -297,8 +299,11 @@ namespace RawData
 			/*
 			 * xmlファイル書き込み
 			 */
-			xmlWrite (sr, file);
-			sr.Close ();
+			try {
+				xmlWrite (sr, file);
+			} finally {
+				sr.Close ();
+			}
 			//レスが存在するかどうか
 			if (!resOK ()) 
 				return "No res";
@@ -344,10 +349,13 @@ namespace RawData
 		{
 			StreamWriter xmlOut = new StreamWriter (file);
 			string outBuffer = "";
-			while ((outBuffer = sr.ReadLine ()) != null) {
-				xmlOut.WriteLine (outBuffer);			
+			try {
+				while ((outBuffer = sr.ReadLine ()) != null) {
+					xmlOut.WriteLine (outBuffer);			
+				}
+			} finally {
+				xmlOut.Close ();
 			}
-			xmlOut.Close ();
 
 
 		}

@@ -12,7 +12,7 @@ namespace Toruzou
 
         public static bool IsPict (string url)
         {
-            string patrn = ".(jpg|jpeg|gif|bmp|png|jp2)$";
+            string patrn = "\\.(jpg|jpeg|gif|bmp|png|jp2)$";
             return PatarnMatch(url, patrn);
         }
 
@@ -48,7 +48,7 @@ namespace Toruzou
             if (picID.Contains("?"))
                 picID = picID.Substring(0, picID.IndexOf("?"));
 
-            string patrn = "[0-9]+";
+            string patrn = "^[0-9]+$";
             if (PatarnMatch(picID, patrn))
                 return picID;
             else

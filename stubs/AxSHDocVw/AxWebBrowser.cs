@@ -12,10 +12,13 @@ namespace AxSHDocVw
 
     public class DWebBrowserEvents2_NavigateComplete2Event
     {
+        // 移動したブラウザ (ページそのものなら GetOcx() と同じ、フレームなら別のもの)
+        public object pDisp;
         public object uRL;
 
-        public DWebBrowserEvents2_NavigateComplete2Event(object uRL)
+        public DWebBrowserEvents2_NavigateComplete2Event(object pDisp, object uRL)
         {
+            this.pDisp = pDisp;
             this.uRL = uRL;
         }
     }
@@ -33,6 +36,12 @@ namespace AxSHDocVw
         public object Document
         {
             get { return current < 0 ? null : new mshtml.HTMLDocument(); }
+        }
+
+        // ページそのもののブラウザ
+        public object GetOcx()
+        {
+            return this;
         }
 
         public void BeginInit() { }
@@ -66,7 +75,7 @@ namespace AxSHDocVw
             Text = history[index];
             Invalidate();
             if (NavigateComplete2 != null)
-                NavigateComplete2(this, new DWebBrowserEvents2_NavigateComplete2Event(history[index]));
+                NavigateComplete2(this, new DWebBrowserEvents2_NavigateComplete2Event(GetOcx(), history[index]));
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -89,11 +89,17 @@ namespace Toruzou.Tests
             frmMain f = Main();
             AddPhoto(f, "29755566");
             AddPhoto(f, "29755570");
+            AddPhoto(f, "30100001");
             Grid(f).Rows[1].Cells["Chk"].Value = false;
-            Click(f, "btnDown");
+            // a selected row that is not checked stays; one whose original fails is told and stays
+            SelectRow(f, 1);
+            Grid(f).Rows[2].Cells["OrgURL"].Value = Api.Image("gone.jpg");
+            Assert.NotNull(MessageOf(() => Click(f, "btnDown")));
             Assert.Equal(new[] { "海の夕焼け.jpg" }, Directory.GetFiles(dlDir).Select(Path.GetFileName));
-            Assert.Equal(new[] { "朝の港" }, Titles(f));
+            Assert.Equal(new[] { "朝の港", "冬の海" }, Titles(f));
             Assert.Equal("ダウンロード終了", Status(f));
+            Assert.False(Grid(f).MultiSelect);
+            Grid(f).Rows[1].Cells["Chk"].Value = false;
             Assert.Equal("ダウンロードするものが選ばれていません", MessageOf(() => Click(f, "btnDown")));
         }
 
@@ -178,6 +184,9 @@ namespace Toruzou.Tests
             Assert.False(F<Button>(b, "btnAddDGV").Enabled);
 
             Navigate(b, "http://photozou.jp/photo/show/108484/29755566");
+            // a frame of the page that loads after it leaves the address as it is
+            Call(b, "axWebBrowser1_NavigateComplete2", null,
+                new AxSHDocVw.DWebBrowserEvents2_NavigateComplete2Event(new object(), "http://example.com/frame.html"));
             Click(b, "btnAddDGV");
             Navigate(b, Api.Image("mountain.jpg"));
             Click(b, "btnAddDGV");
@@ -236,6 +245,12 @@ namespace Toruzou.Tests
             Assert.Equal("データが選択されていません", MessageOf(() => Menu(f, "ユーザの公開写真ToolStripMenuItem")));
             SelectRow(f, 0);
             Assert.Equal("この機能はフォト蔵のみです", MessageOf(() => Menu(f, "ユーザの公開写真ToolStripMenuItem")));
+
+            AddPhoto(f, "29755566");
+            f.InitData.phZoURL = "http://127.0.0.1:" + Api.FreePort() + "/rest/";
+            SelectRow(f, 1);
+            Assert.NotNull(MessageOf(() => Menu(f, "ユーザの公開写真ToolStripMenuItem")));
+            Assert.Equal(new[] { "flower", "海の夕焼け" }, Titles(f));
         }
 
         [Fact]

@@ -44,9 +44,9 @@ namespace Toruzou.Tests
         }
 
         // Under Mono a rewritten JPEG loses its Exif (libgdiplus writes none): the file changes.
-        bool Rewrites(string image, ComeWrite mode)
+        bool Rewrites(string image, ComeWrite mode, string name = null)
         {
-            string file = Path.Combine(dlDir, mode + image);
+            string file = Path.Combine(dlDir, name ?? mode + image);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "images", image), file);
             byte[] before = File.ReadAllBytes(file);
             Assert.True(ExifComment.WriteExifComment(file, "http://photozou.jp/ calrirel", mode));
@@ -56,12 +56,19 @@ namespace Toruzou.Tests
         [Fact]
         public void ExifCommentModesRewriteWhatTheySay()
         {
-            // sunset.jpg has a UserComment, mountain.jpg has Exif but none
+            // sunset.jpg has a UserComment, mountain.jpg has Exif but none; a rewritten one has no Exif at all
+            string temp = Path.Combine(dlDir, "Temp.jpg");
+            File.WriteAllText(temp, "the user's own file");
             Assert.True(Rewrites("mountain.jpg", ComeWrite.ForceWrite));
             Assert.True(Rewrites("sunset.jpg", ComeWrite.OverWrite));
             Assert.False(Rewrites("mountain.jpg", ComeWrite.OverWrite));
             Assert.False(Rewrites("sunset.jpg", ComeWrite.NotWrite));
-            Assert.False(File.Exists(Path.Combine(dlDir, "Temp.jpg")));
+            Assert.True(ExifComment.WriteExifComment(Path.Combine(dlDir, "ForceWritemountain.jpg"), "again", ComeWrite.ForceWrite));
+            Assert.Equal("the user's own file", File.ReadAllText(temp));
+            Assert.Equal(5, Directory.GetFiles(dlDir).Length);
+            File.Delete(temp);
+            Assert.True(Rewrites("harbor.jpg", ComeWrite.OverWrite, "Temp.jpg"));
+            Assert.Equal(5, Directory.GetFiles(dlDir).Length);
         }
 
         static void AddSite(frmInit d, string name, string url)

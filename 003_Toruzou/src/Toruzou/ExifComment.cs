@@ -47,6 +47,7 @@ namespace Toruzou
                     }
                     break;
                 case ComeWrite.NotWrite:
+                    bmp.Dispose();
                     return true;
             }
 
@@ -66,7 +67,9 @@ namespace Toruzou
 
         private static bool WriteForceCome(System.Drawing.Bitmap bmp, string comment)
         {
-            PropertyItem p = bmp.PropertyItems[0];
+            // 属性が一つもなければ新しく作る
+            PropertyItem p = bmp.PropertyItems.Length > 0 ? bmp.PropertyItems[0]
+                : (PropertyItem)Activator.CreateInstance(typeof(PropertyItem), true);
             p.Id = IdCome;
             p.Type = 7;
 
@@ -81,7 +84,8 @@ namespace Toruzou
         private static string GetTmpFile(string saveFile)
         {
             string dir = Path.GetDirectoryName(saveFile);
-            string tmpFile = Path.Combine(dir, "Temp.jpg");
+            // 同じ名前のファイルがあっても重ならない名前
+            string tmpFile = Path.Combine(dir, "Temp" + Guid.NewGuid().ToString("N") + ".jpg");
             return tmpFile;
         }
 
@@ -95,6 +99,7 @@ namespace Toruzou
             }
             catch (Exception ee)
             {
+                bmp.Dispose();
                 throw new Exception(ee.Message);
             }
 

@@ -29,6 +29,8 @@ namespace Toruzou
         private void axWebBrowser1_NavigateComplete2(object sender,
             AxSHDocVw.DWebBrowserEvents2_NavigateComplete2Event e)
         {
+            // フレームの読み込みは飛ばす (ページそのものだけ)
+            if (e.pDisp != axWebBrowser.GetOcx()) return;
             mshtml.HTMLDocument doc = (mshtml.HTMLDocument)axWebBrowser.Document;
 
             txtURL.Text = (string)e.uRL;

@@ -205,8 +205,8 @@ namespace Toruzou {
             foreach (Photo aPhoto in photoList) {
                 try {
                     DispA_PhotoToDGV(aPhoto);
-                } catch (Exception) {
-                    break;
+                } catch (Exception ex) {
+                    MessageBox.Show(ex.Message);
                 }
                 this.ProgressBar.Value += 1;
             }
@@ -260,7 +260,7 @@ namespace Toruzou {
 
             string picPath = aPhoto.thumbnail_image_url;
             // webからサムネイルDL
-            WebClient wC;
+            WebClient wC = null;
             try {
                 wC = new WebClient();
                 byte[] byteDLThumb = wC.DownloadData(picPath);
@@ -269,6 +269,7 @@ namespace Toruzou {
                 DGV["Thumb", i].Value = new Bitmap(ms);
                 ms.Dispose();
             } catch (Exception) {
+                if (wC != null) wC.Dispose();
                 DGV.Rows.RemoveAt(i);
                 throw new Exception("サーバがエラーを返しました。\n\rデータは取得できませんでした。");
             }
@@ -332,12 +333,20 @@ namespace Toruzou {
             ProgressBar.Maximum = chkRowList.Count + 1;
 
             DGV.MultiSelect = true;
+            // 選択はダウンロードした行の印: 前の選択は消す
+            DGV.ClearSelection();
             foreach (int chkIndex in chkRowList) {
 
                 string dwn_OrgURL = (string)DGV["OrgURL", chkIndex].Value;
-                string fPath = PicFileDownLoad(dwn_OrgURL, dwnFoldr,
-                                               (string)DGV["Title", chkIndex].Value,
-                                               (DateTime)DGV["RegDate", chkIndex].Value);
+                string fPath;
+                try {
+                    fPath = PicFileDownLoad(dwn_OrgURL, dwnFoldr,
+                                            (string)DGV["Title", chkIndex].Value,
+                                            (DateTime)DGV["RegDate", chkIndex].Value);
+                } catch (Exception ex) {
+                    MessageBox.Show(ex.Message);
+                    continue;
+                }
 
                 // 拡張子チェック
                 string ext = Path.GetExtension(fPath);
@@ -391,9 +400,11 @@ namespace Toruzou {
 
             // ダウンロードして保存
             WebClient wC = new WebClient();
-            wC.DownloadFile(url, outPath);
-
-            wC.Dispose();
+            try {
+                wC.DownloadFile(url, outPath);
+            } finally {
+                wC.Dispose();
+            }
 
             return outPath;
         }
@@ -477,7 +488,12 @@ namespace Toruzou {
                 if (user_id == "0") { MessageBox.Show("この機能はフォト蔵のみです"); }
                 else {
                     GetData getData = new GetData(initData.phZoURL);
-                    photoList = getData.PhotoListPublic(user_id, type_Get, initData.srchLimit);
+                    try {
+                        photoList = getData.PhotoListPublic(user_id, type_Get, initData.srchLimit);
+                    } catch (Exception ex) {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                     this.tsStatus.Text = "検索結果 " + photoList.Count + "件";
                     DispPhotoListToDGV();
                 }

@@ -37,7 +37,6 @@ namespace RawData
 			/*
              * xmlファイル読み込み
              */
-			string tempFile1 = this.xmlFile;
 			string apiCommand = apiURL;
 			apiCommand += "photo_info";
 			apiCommand = apiCommand + "?photo_id=" + id.ToString ();
@@ -46,7 +45,7 @@ namespace RawData
 			} catch (Exception e) {
 				throw e;
 			}
-			Photo tempPhoto = resPhotoList.GetA_PhotDataFromXML(tempFile1);
+			Photo tempPhoto = resPhotoList.GetA_PhotDataFromXML(this.xmlFile);
 			//この時点では、copyright_datastr でしかない
 			//nick_nameはid から得ることにする。一番めんどい。(それだけ時間がかかる)
 			tempPhoto.nick_name = Get_AUser (tempPhoto.user_id);
@@ -234,9 +233,7 @@ namespace RawData
 			//写真idを見て生XMLから写真情報を抜く
 			List<Photo> photo_DatasList = new List<Photo> ();
 			foreach (int photoId in photo_IdList) {
-				Photo tempPhotD = new Photo ();
-				tempPhotD = Get_APhotoInfo (photoId);
-				photo_DatasList.Add (tempPhotD);
+				photo_DatasList.Add (Get_APhotoInfo (photoId));
 			}
 			return photo_DatasList;
 		}
@@ -252,7 +249,6 @@ namespace RawData
 			/*
              * xmlファイル読み込み
              */
-			string tempFile1 = this.xmlFile;
 			string apiCommand = apiURL;
 			apiCommand += "user_info";
 			apiCommand = apiCommand + "?user_id=" + id.ToString ();
@@ -262,7 +258,7 @@ namespace RawData
 				throw e;
 			}
 
-			User tempUser = resPhotoList.GetA_UserDataFromXML(tempFile1);
+			User tempUser = resPhotoList.GetA_UserDataFromXML(this.xmlFile);
 			return tempUser.nick_name;
 
 		}

@@ -37,10 +37,8 @@ namespace RawData
 
 			List<int> photo_IdList = new List<int> ();
 			//photoidが入っている。
-			int photo_id = 0;
 			foreach (Photo pho in photo_idList) {
-				photo_id = pho.photo_id;
-				photo_IdList.Add (photo_id);
+				photo_IdList.Add (pho.photo_id);
 			}
 			return photo_IdList;
 		}

@@ -1,4 +1,4 @@
-// 代用品: Internet Explorer の WebBrowser ActiveX コントロール (AxSHDocVw.AxWebBrowser) と mshtml.HTMLDocument。
+// 代用品: Internet Explorer の WebBrowser ActiveX コントロール (AxSHDocVw.AxWebBrowser)。
 // Stand-in for Internet Explorer's WebBrowser ActiveX control, which does not run under Mono.
 // It keeps the navigation history, raises NavigateComplete2 and shows the current URL; it renders no page.
 using System;
@@ -31,12 +31,6 @@ namespace AxSHDocVw
         public event DWebBrowserEvents2_NavigateComplete2EventHandler NavigateComplete2;
 
         public AxHost.State OcxState { get; set; }
-
-        // 現在のページの文書 (まだどこにも移動していなければ null)
-        public object Document
-        {
-            get { return current < 0 ? null : new mshtml.HTMLDocument(); }
-        }
 
         // ページそのもののブラウザ
         public object GetOcx()
@@ -83,12 +77,5 @@ namespace AxSHDocVw
             base.OnPaint(e);
             TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor);
         }
-    }
-}
-
-namespace mshtml
-{
-    public class HTMLDocument
-    {
     }
 }

@@ -31,8 +31,6 @@ namespace Toruzou
         {
             // フレームの読み込みは飛ばす (ページそのものだけ)
             if (e.pDisp != axWebBrowser.GetOcx()) return;
-            mshtml.HTMLDocument doc = (mshtml.HTMLDocument)axWebBrowser.Document;
-
             txtURL.Text = (string)e.uRL;
         }
 
